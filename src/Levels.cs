@@ -1044,7 +1044,7 @@ public class Levels : MonoBehaviour
                 {
                     btnoffscmain.bk.pay = false;
                     PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") - 9800);
-                    PlayerPrefs.SetInt("atch", 20);
+                    PlayerPrefs.SetInt("atch", 19);
                 }
                 else
                 {
