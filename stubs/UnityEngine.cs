@@ -9,7 +9,6 @@ namespace UnityEngine
 {
     public class Component
     {
-        public GameObject gameObject;
     }
 
     public class Behaviour : Component
@@ -71,7 +70,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component, new()
         {
             T component = new T();
-            component.gameObject = this;
             components.Add(component);
             if (component is MonoBehaviour behaviour)
             {
