@@ -265,18 +265,3 @@ namespace UnityEngine.Analytics
         }
     }
 }
-
-// Levels names these two namespaces only in using lines; each holds the one type Unity has there.
-namespace UnityEngine.SceneManagement
-{
-    public static class SceneManager
-    {
-    }
-}
-
-namespace UnityEngine.Advertisements
-{
-    public static class Advertisement
-    {
-    }
-}
